@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+
+namespace Titan.Domain.Helpers
+{
+    public class ExceptionHelper
+    {
+        /// <summary>
+        /// Never returns: the process ends with exit code 1 after the dialog closes.
+        /// </summary>
+        public static void ShowAndExit(Exception ex)
+        {
+            var exceptionMessage = ex.Message + "\n";
+            exceptionMessage += "-------------------------------\n";
+            exceptionMessage = exceptionMessage + ex.StackTrace + "\n";
+            exceptionMessage += "-------------------------------";
+
+            //Add an output file for debugging exceptions.
+            var outputDirectory = AppDomain.CurrentDomain.BaseDirectory + "ExceptionOut.txt";
+
+            // File.Create replaces the previous file, so only the latest exception is kept.
+            var temp = File.Create(outputDirectory);
+
+            byte[] info = new UTF8Encoding(true).GetBytes(exceptionMessage);
+
+            //Write message to a text file for debugging.
+            temp.Write(info, 0, info.Length);
+            temp.Close();
+
+            MessageBox.Show(exceptionMessage, "Titan3 exception Prompt");
+            // Exit runs only after the user dismisses the message box.
+            Environment.Exit(1);
+        }
+    }
+}
