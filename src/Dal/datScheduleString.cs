@@ -1,0 +1,7 @@
+namespace Titan.Dal.Models
+{
+    public class datScheduleString
+    {
+        public int ScheduleID { get; set; }
+    }
+}
