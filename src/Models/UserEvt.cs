@@ -28,7 +28,7 @@ namespace Titan.Domain.Models
             AwaitingSpare = awaitingSpare;
             LastEventTime = lastEventTime;
             NextEventTime = nextEventTime;
-            RequiresWarehouseSpare = !requiresWarehouseSpare;
+            RequiresWarehouseSpare = requiresWarehouseSpare;
             SparePool = sparePool;
             Type = type;
         }
@@ -44,7 +44,7 @@ namespace Titan.Domain.Models
             AwaitingSpare = awaitingSpare;
             LastEventTime = lastEventTime;
             NextEventTime = nextEventTime;
-            RequiresWarehouseSpare = !requiresWarehouseSpare;
+            RequiresWarehouseSpare = requiresWarehouseSpare;
             SparePool = sparePool;
             Type = type;
         }
