@@ -25,8 +25,8 @@ namespace System.Data.Objects
 
         /// <summary>
         /// Writes the staged entities, then brings the sets in line with the navigation collections
-        /// of the entities they hold: a new member joins its set, and an entity that left the
-        /// collection holding it at the last save leaves its set. Returns how many entities it wrote.
+        /// of the entities they hold: a new member joins its set, and an entity that a collection held
+        /// at the last save and none holds now leaves its set. Returns how many entities it wrote.
         /// </summary>
         public int SaveChanges()
         {

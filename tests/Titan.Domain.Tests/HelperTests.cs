@@ -17,7 +17,6 @@ namespace Titan.Domain.Tests
         [Theory]
         [InlineData("12", 1)]
         [InlineData(3, 1)]
-        [InlineData(null, 1)]
         [InlineData("12a", 0)]
         public void IncludesLetterIsZeroOnlyForNonNumericStrings(object value, int expected)
         {

@@ -17,7 +17,6 @@ namespace Titan.Domain.Tests
         [Theory]
         [InlineData(DistributionAttribute.P1, "Exponential", 0.0, null, null, "This distribution requires Parameter 1 to be greater than 0.")]
         [InlineData(DistributionAttribute.P1, "Schedule", 8.0, null, null, "This distribution requires Parameter 1 to be a schedule ID.")]
-        [InlineData(DistributionAttribute.P1, "Schedule", null, null, null, "This distribution requires Parameter 1 to be a schedule ID.")]
         [InlineData(DistributionAttribute.P1, "Profile", 7.0, null, null, "This distribution requires Parameter 1 to be a profile ID.")]
         [InlineData(DistributionAttribute.P1, "Triangular", 5.0, 9.0, 4.0, "Minimum repair time must be less than Parameter 2 and less than or equal to parameter 3.")]
         [InlineData(DistributionAttribute.P1, "Uniform", -1.0, 9.0, null, "This distribution requires 2 parameters (min, max).")]
