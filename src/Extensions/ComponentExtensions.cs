@@ -26,15 +26,15 @@ namespace Titan.Domain.Extensions
                 var component = source.ElementAt(i);
                 // Punctuation and spaces are dropped, so "PMP-01" becomes "PMP01".
                 var sResult = new string(component.Tag.Where(char.IsLetterOrDigit).ToArray());
-                // A Tag seen before gets its index appended, so "PMP-01" repeated at index 5 is
-                // written as "PMP015".
-                if (dup.Contains(component.Tag))
+                // A written name seen before gets its index appended, so "PMP-01" repeated (or
+                // "PMP01") at index 5 is written as "PMP015".
+                if (dup.Contains(sResult))
                 {
                     sResult = string.Format("{0}{1}", sResult, i);
                 }
                 else
                 {
-                    dup.Add(component.Tag);
+                    dup.Add(sResult);
                 }
 
                 // The trailing comma is needed only in C#.

@@ -27,15 +27,15 @@ namespace Titan.Domain.Extensions
                 // Keeps only letters and digits so the name is a valid identifier, e.g. "P-101 A"
                 // becomes "P101A".
                 var sResult = new string(pipe.Pipename.Where(char.IsLetterOrDigit).ToArray());
-                // The repeat check uses the raw name, so a second "P-1" at index 3 is written as
-                // "P13".
-                if (dup.Contains(pipe.Pipename))
+                // The repeat check uses the written name, so a second "P-1" (or a "P1") at index 3
+                // is written as "P13".
+                if (dup.Contains(sResult))
                 {
                     sResult = string.Format("{0}{1}", sResult, i);
                 }
                 else
                 {
-                    dup.Add(pipe.Pipename);
+                    dup.Add(sResult);
                 }
 
                 // C# enum members need a trailing comma and VB members do not.

@@ -26,15 +26,15 @@ namespace Titan.Domain.Extensions
                  var tank = source.ElementAt(i);
                  // Only letters and digits are kept, so "T-2 Feed" becomes "T2Feed".
                  var sResult = new string(tank.TankName.Where(char.IsLetterOrDigit).ToArray());
-                 // Repeats are matched on the raw TankName, and a repeat gets its index appended,
+                 // Repeats are matched on the written name, and a repeat gets its index appended,
                  // e.g. "T12".
-                 if (dup.Contains(tank.TankName))
+                 if (dup.Contains(sResult))
                  {
                      sResult = string.Format("{0}{1}", sResult, i);
                  }
                  else
                  {
-                     dup.Add(tank.TankName);
+                     dup.Add(sResult);
                  }
 
                  // The comma is for C# only; VB members end at the line break.

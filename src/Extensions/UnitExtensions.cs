@@ -26,15 +26,15 @@ namespace Titan.Domain.Extensions
                  var unit = source.ElementAt(i);
                  // Only letters and digits are kept, e.g. "Unit 1" becomes "Unit1".
                  var sResult = new string(unit.UnitName.Where(char.IsLetterOrDigit).ToArray());
-                 // A repeated raw UnitName gets its index appended, so a repeat at index 2 becomes
+                 // A repeated written name gets its index appended, so a repeat at index 2 becomes
                  // "Unit12".
-                 if (dup.Contains(unit.UnitName))
+                 if (dup.Contains(sResult))
                  {
                      sResult = string.Format("{0}{1}", sResult, i);
                  }
                  else
                  {
-                     dup.Add(unit.UnitName);
+                     dup.Add(sResult);
                  }
 
                  // C# needs a comma after each member; VB does not.

@@ -20,14 +20,24 @@ namespace Titan.Domain.Helpers
             //Add an output file for debugging exceptions.
             var outputDirectory = AppDomain.CurrentDomain.BaseDirectory + "ExceptionOut.txt";
 
-            // File.Create replaces the previous file, so only the latest exception is kept.
-            var temp = File.Create(outputDirectory);
-
             byte[] info = new UTF8Encoding(true).GetBytes(exceptionMessage);
 
-            //Write message to a text file for debugging.
-            temp.Write(info, 0, info.Length);
-            temp.Close();
+            // File.Create replaces the previous file, so only the latest exception is kept. A file
+            // that can't be written is skipped, so the dialog and exit still follow.
+            try
+            {
+                using (var temp = File.Create(outputDirectory))
+                {
+                    //Write message to a text file for debugging.
+                    temp.Write(info, 0, info.Length);
+                }
+            }
+            catch (IOException)
+            {
+            }
+            catch (UnauthorizedAccessException)
+            {
+            }
 
             MessageBox.Show(exceptionMessage, "Titan3 exception Prompt");
             // Exit runs only after the user dismisses the message box.
