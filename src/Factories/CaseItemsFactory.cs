@@ -17,22 +17,22 @@ namespace Titan.Domain.Factories
             {
                 // Only items whose CaseNumber matches this case are kept. Ordering by ID keeps the
                 // generated constant numbers stable.
-                return data.datUnits.Where(items => items.CaseNumber == data.CaseNumber).OrderBy(items => items.UnitID) as IEnumerable<T>;
+                return data.datUnits.Where(item => item.CaseNumber == data.CaseNumber).OrderBy(item => item.UnitID) as IEnumerable<T>;
             }
 
             if (type == typeof(datTank))
             {
-                return data.datTanks.Where(items => items.CaseNumber == data.CaseNumber).OrderBy(items => items.TankID) as IEnumerable<T>;
+                return data.datTanks.Where(item => item.CaseNumber == data.CaseNumber).OrderBy(item => item.TankID) as IEnumerable<T>;
             }
 
             if (type == typeof(datPipe))
             {
-                return data.datPipes.Where(items => items.CaseNumber == data.CaseNumber).OrderBy(items => items.PipeID) as IEnumerable<T>;
+                return data.datPipes.Where(item => item.CaseNumber == data.CaseNumber).OrderBy(item => item.PipeID) as IEnumerable<T>;
             }
 
             if (type == typeof(datComponent))
             {
-                return data.datComponents.Where(items => items.CaseNumber == data.CaseNumber).OrderBy(items => items.ComponentID) as IEnumerable<T>;
+                return data.datComponents.Where(item => item.CaseNumber == data.CaseNumber).OrderBy(item => item.ComponentID) as IEnumerable<T>;
             }
 
             // Any other type gives null rather than an empty list.

@@ -18,7 +18,7 @@ namespace Titan.Domain.Helpers
             exceptionMessage += "-------------------------------";
 
             //Add an output file for debugging exceptions.
-            var outputDirectory = AppDomain.CurrentDomain.BaseDirectory + "ExceptionOut.txt";
+            var outputPath = AppDomain.CurrentDomain.BaseDirectory + "ExceptionOut.txt";
 
             byte[] info = new UTF8Encoding(true).GetBytes(exceptionMessage);
 
@@ -26,10 +26,10 @@ namespace Titan.Domain.Helpers
             // that can't be written is skipped, so the dialog and exit still follow.
             try
             {
-                using (var temp = File.Create(outputDirectory))
+                using (var file = File.Create(outputPath))
                 {
                     //Write message to a text file for debugging.
-                    temp.Write(info, 0, info.Length);
+                    file.Write(info, 0, info.Length);
                 }
             }
             catch (IOException)

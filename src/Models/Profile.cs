@@ -77,8 +77,8 @@ namespace Titan.Domain.Models
         {
             for (var i = 0; i < Parent.datProfiles.Count(); i++)
             {
-                var unit = Parent.datProfiles.ElementAt(i);
-                unit.ProfileID = i;
+                var profile = Parent.datProfiles.ElementAt(i);
+                profile.ProfileID = i;
             }
         }
 

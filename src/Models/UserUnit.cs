@@ -27,7 +27,7 @@ namespace Titan.Domain.Models
         /// </summary>
         public UserUnit(double availableCapacity, double aveAvailableCapacity, double aveUtilizedCapacity,
             bool justDeactivated, bool justActivated, double mechAvailableCapacity, bool active, bool opUp,
-            double utilizedCapacity, string unitName, bool justRestrated)
+            double utilizedCapacity, string unitName, bool justRestarted)
         {
             AvailableCapacity = availableCapacity;
             AveAvailableCapacity = aveAvailableCapacity;
@@ -39,7 +39,7 @@ namespace Titan.Domain.Models
             OpUp = opUp;
             UtilizedCapacity = utilizedCapacity;
             UnitName = unitName;
-            JustRestarted = justRestrated;
+            JustRestarted = justRestarted;
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace Titan.Domain.Models
         /// </summary>
         public void UpdateUnitInfo_Engine(double availableCapacity, double aveAvailableCapacity,
             double aveUtilizedCapacity, bool justDeactivated, bool justActivated, double mechAvailableCapacity,
-            bool active, bool opUp, double utilizedCapacity, string unitName, bool justRestrated)
+            bool active, bool opUp, double utilizedCapacity, string unitName, bool justRestarted)
         {
             AvailableCapacity = availableCapacity;
             AveAvailableCapacity = aveAvailableCapacity;
@@ -60,7 +60,7 @@ namespace Titan.Domain.Models
             OpUp = opUp;
             UtilizedCapacity = utilizedCapacity;
             UnitName = unitName;
-            JustRestarted = justRestrated;
+            JustRestarted = justRestarted;
         }
 
         public double AvailableCapacity

@@ -15,24 +15,24 @@ namespace Titan.Domain.Validation.DistributionStatus
         /// </summary>
         public static Titan.Domain.Validation.DistributionStatus.DistributionStatus GetDistributionStatus(DistributionType reviewDistributionType, DistributionAttribute reviewValue, Titan.Dal.Models.datCase cCase, string distributionName, decimal? p1, decimal? p2, decimal? p3)
         {
-            Titan.Domain.Validation.DistributionStatus.DistributionStatus fail;
+            Titan.Domain.Validation.DistributionStatus.DistributionStatus status;
             // Starts as Success with an empty text; only a detected problem or an unused field
             // changes the result.
-            fail = new Titan.Domain.Validation.DistributionStatus.DistributionStatus { Result = DistributionResult.Success, Text = "" };
+            status = new Titan.Domain.Validation.DistributionStatus.DistributionStatus { Result = DistributionResult.Success, Text = "" };
             // The type label set here stays as the text whenever the result remains Success, so
             // callers see which distribution type was checked.
             switch ( reviewDistributionType)
             {
-                case DistributionType.Failure: fail.Text="Failure";
+                case DistributionType.Failure: status.Text="Failure";
                     break;
-                case DistributionType.Repair: fail.Text="Repair";
+                case DistributionType.Repair: status.Text="Repair";
                     break;
-                case DistributionType.Spare: fail.Text="Spare";
+                case DistributionType.Spare: status.Text="Spare";
                     break;
-                case DistributionType.Uncertainty: fail.Text="Uncertainty";
+                case DistributionType.Uncertainty: status.Text="Uncertainty";
                     break;
                 default:
-                    fail.Text="Unknown";
+                    status.Text="Unknown";
                     break;
 
             }
@@ -46,8 +46,8 @@ namespace Titan.Domain.Validation.DistributionStatus
                     // NotUsed.
                     if (distributionName == "Never")
                         {
-                            fail.Result = DistributionResult.Warning;
-                            fail.Text = reviewDistributionType.ToString() + " Distribution is Never";
+                            status.Result = DistributionResult.Warning;
+                            status.Text = reviewDistributionType.ToString() + " Distribution is Never";
                         }
                     break;
                 case DistributionAttribute.P1:
@@ -60,93 +60,93 @@ namespace Titan.Domain.Validation.DistributionStatus
                         // errors.
                         if ((p1 <= 0) && (p1 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "This distribution requires Parameter 1 to be greater than 0.";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "This distribution requires Parameter 1 to be greater than 0.";
                         }
                         else if (distributionName == "Schedule")
                         {
                             // Matches P1 against schedule IDs of this case only, so an ID from
                             // another case fails. A null P1 never matches and is reported as an
                             // error.
-                            var tmp1 = cCase.datScheduleStrings.FirstOrDefault(sc => (sc.ScheduleID == p1));
-                            if (tmp1 == null)
+                            var schedule = cCase.datScheduleStrings.FirstOrDefault(sc => (sc.ScheduleID == p1));
+                            if (schedule == null)
                             {
-                                fail.Result = DistributionResult.Error;
-                                fail.Text = "This distribution requires Parameter 1 to be a schedule ID.";
+                                status.Result = DistributionResult.Error;
+                                status.Text = "This distribution requires Parameter 1 to be a schedule ID.";
                             }
                         }
                         else if (distributionName == "Profile")
                         {
                             // Same rule as for schedules, against this case's profiles.
-                            var tmp1 = cCase.datProfiles.FirstOrDefault(pr => (pr.ProfileID == p1));
-                            if (tmp1 == null)
+                            var profile = cCase.datProfiles.FirstOrDefault(pr => (pr.ProfileID == p1));
+                            if (profile == null)
                             {
-                                fail.Result = DistributionResult.Error;
-                                fail.Text = "This distribution requires Parameter 1 to be a profile ID.";
+                                status.Result = DistributionResult.Error;
+                                status.Text = "This distribution requires Parameter 1 to be a profile ID.";
                             }
                         }
 
                     }
                     else if (distributionName == "Never")
                     {
-                        fail.Result = DistributionResult.NotUsed;
+                        status.Result = DistributionResult.NotUsed;
                     }
                     else if (distributionName == "Triangular")
                     {
                         if ((p1 <= 0) && (p1 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "This distribution requires 3 parameters (min, max, most likely).";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "This distribution requires 3 parameters (min, max, most likely).";
                         }
                         else if (((p1 >= p2) && (p1 != null) && (p2 != null)) || ((p1 > p3) && (p1 != null) && (p3 != null)))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "Minimum repair time must be less than Parameter 2 and less than or equal to parameter 3.";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "Minimum repair time must be less than Parameter 2 and less than or equal to parameter 3.";
                         }
                     }
                     else if (distributionName == "Uniform")
                     {
                         if ((p1 <= 0) && (p1 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "This distribution requires 2 parameters (min, max).";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "This distribution requires 2 parameters (min, max).";
                         }
                         else if ((p1 >= p2) && (p1 != null) && (p2 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "Minimum repair time must be less than Parameter 2.";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "Minimum repair time must be less than Parameter 2.";
                         }
                     }
                     else if (distributionName == "2P-Constant")
                     {
                         if ((p1 <= 0) && (p1 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "This distribution requires Parameter 1 and 2 greater than 0 (time to failure, first occurrence).";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "This distribution requires Parameter 1 and 2 greater than 0 (time to failure, first occurrence).";
                         }
                     }
                     else if (distributionName == "3P-Weibull")
                     {
                         if ((p1 <= 0) && (p1 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "This distribution requires 3 parameters (eta characteristic life, beta shape factor, time zero offset).";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "This distribution requires 3 parameters (eta characteristic life, beta shape factor, time zero offset).";
                         }
                     }
                     else if (distributionName == "Weibull")
                     {
                         if ((p1 <= 0) && (p1 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "This distribution requires at least Parameter 1 to be greater than zero (eta characteristic life, beta shape factor).";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "This distribution requires at least Parameter 1 to be greater than zero (eta characteristic life, beta shape factor).";
                         }
                     }
                     else if (distributionName == "Normal")
                     {
                         if ((p1 <= 0) && (p1 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "This distribution requires that Parameter 1 & 2 be greater than zero (mean, standard deviation).";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "This distribution requires that Parameter 1 & 2 be greater than zero (mean, standard deviation).";
                         }
 
                     }
@@ -155,8 +155,8 @@ namespace Titan.Domain.Validation.DistributionStatus
 
                         if ((p1 <= 0) && (p1 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "This distribution requires that Parameter 1 be greater than zero (mean, standard deviation).";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "This distribution requires that Parameter 1 be greater than zero (mean, standard deviation).";
                         }
                     }
                     break;
@@ -166,78 +166,78 @@ namespace Titan.Domain.Validation.DistributionStatus
                     {
                         // Single-parameter distributions mark P2 unused even when a value was
                         // entered.
-                        fail.Result = DistributionResult.NotUsed;
+                        status.Result = DistributionResult.NotUsed;
                     }
                     else if (distributionName == "Never")
                     {
-                        fail.Result = DistributionResult.NotUsed;
+                        status.Result = DistributionResult.NotUsed;
                     }
                     else if (distributionName == "Triangular")
                     {
                         if ((p2 <= 0) && (p2 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "This distribution requires 3 parameters (min, max, most likely).";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "This distribution requires 3 parameters (min, max, most likely).";
                         }
                         else if (((p1 >= p2) && (p1 != null) && (p2 != null)) || ((p2 <= p3) && (p2 != null) && (p3 != null)))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "Maximum repair time must greater than Parameter 1 and 3.";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "Maximum repair time must greater than Parameter 1 and 3.";
                         }
                     }
                     else if (distributionName == "Uniform")
                     {
                         if ((p2 <= 0) && (p2 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "This distribution requires 2 parameters (min, max).";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "This distribution requires 2 parameters (min, max).";
                         }
                         else if ((p1 >= p2) && (p1 != null) && (p2 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "Maximum repair time must be greater than Parameter 1.";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "Maximum repair time must be greater than Parameter 1.";
                         }
                     }
                     else if (distributionName == "2P-Constant")
                     {
                         if ((p2 <= 0) && (p2 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "This distribution requires Parameter 1 and 2 greater than 0 (time to failure, first occurrence).";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "This distribution requires Parameter 1 and 2 greater than 0 (time to failure, first occurrence).";
                         }
                     }
                     else if (distributionName == "3P-Weibull")
                     {
                         if ((p2 <= 0) && (p2 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "This distribution requires 3 parameters (eta characteristic life, beta shape factor, time zero offset).";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "This distribution requires 3 parameters (eta characteristic life, beta shape factor, time zero offset).";
                         }
                         else if ((p2 > 25) && (p2 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "Parameter 2 should be less than 25.";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "Parameter 2 should be less than 25.";
                         }
                     }
                     else if (distributionName == "Weibull")
                     {
                         if ((p2 <= 0) && (p2 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "This distribution requires Parameter 2 to be greater than 0.";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "This distribution requires Parameter 2 to be greater than 0.";
                         }
                         else if ((p2 > 25) && (p2 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "Parameter 2 should be less than 25.";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "Parameter 2 should be less than 25.";
                         }
                     }
                     else if (distributionName == "Normal")
                     {
                         if ((p2 <= 0) && (p2 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "This distribution requires that Parameter 1 & 2 be greater than zero (mean, standard deviation).";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "This distribution requires that Parameter 1 & 2 be greater than zero (mean, standard deviation).";
                         }
                     }
                     else if (distributionName == "Log-Normal")
@@ -246,8 +246,8 @@ namespace Titan.Domain.Validation.DistributionStatus
                         // exceed 0.
                         if ((p2 <= 1) && (p2 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "This distribution requires that Parameter 2 be greater than one (mean, standard deviation).";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "This distribution requires that Parameter 2 be greater than one (mean, standard deviation).";
                         }
 
                     }
@@ -261,26 +261,26 @@ namespace Titan.Domain.Validation.DistributionStatus
                     {
                         if ((p3 <= 0) && (p3 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "This distribution requires 3 parameters (min, max, most likely).";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "This distribution requires 3 parameters (min, max, most likely).";
                         }
                         else if (((p1 > p3) && (p1 != null) && (p3 != null)) || ((p2 <= p3) && (p2 != null) && (p3 != null)))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "Most likely repair time should be less than Parameter 2 and greater than or equal to parameter 1.";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "Most likely repair time should be less than Parameter 2 and greater than or equal to parameter 1.";
                         }
                     }
                     else if (distributionName == "3P-Weibull")
                     {
                         if ((p3 <= 0) && (p3 != null))
                         {
-                            fail.Result = DistributionResult.Error;
-                            fail.Text = "This distribution requires 3 parameters (eta characteristic life, beta shape factor, time zero offset).";
+                            status.Result = DistributionResult.Error;
+                            status.Text = "This distribution requires 3 parameters (eta characteristic life, beta shape factor, time zero offset).";
                         }
                     }
                     else
                     {
-                        fail.Result = DistributionResult.NotUsed;
+                        status.Result = DistributionResult.NotUsed;
                     }
                     break;
                 #endregion
@@ -288,7 +288,7 @@ namespace Titan.Domain.Validation.DistributionStatus
                 default:
                     break;
             }
-            return fail;
+            return status;
         }
     }
 }
