@@ -20,7 +20,7 @@ namespace Titan.Domain.Interfaces
         /// <summary>
         /// Reports validity through the same status type used for distribution fields.
         /// </summary>
-        Titan.Domain.Validation.DistributionStatus.DistributionStatus IsValid();
+        DistributionStatus IsValid();
 
     }
 }

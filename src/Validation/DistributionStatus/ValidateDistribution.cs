@@ -13,12 +13,12 @@ namespace Titan.Domain.Validation.DistributionStatus
         /// Distribution names are matched by exact, case-sensitive string; a name not listed here,
         /// or a null one, falls through every branch and leaves the result Success.
         /// </summary>
-        public static Titan.Domain.Validation.DistributionStatus.DistributionStatus GetDistributionStatus(DistributionType reviewDistributionType, DistributionAttribute reviewValue, Titan.Dal.Models.datCase cCase, string distributionName, decimal? p1, decimal? p2, decimal? p3)
+        public static DistributionStatus GetDistributionStatus(DistributionType reviewDistributionType, DistributionAttribute reviewValue, datCase cCase, string distributionName, decimal? p1, decimal? p2, decimal? p3)
         {
-            Titan.Domain.Validation.DistributionStatus.DistributionStatus status;
+            DistributionStatus status;
             // Starts as Success with an empty text; only a detected problem or an unused field
             // changes the result.
-            status = new Titan.Domain.Validation.DistributionStatus.DistributionStatus { Result = DistributionResult.Success, Text = "" };
+            status = new DistributionStatus { Result = DistributionResult.Success, Text = "" };
             // The type label set here stays as the text whenever the result remains Success, so
             // callers see which distribution type was checked.
             switch ( reviewDistributionType)
